@@ -18,8 +18,7 @@ namespace Excell
                 // Without alerts, SaveAs overwrites an existing file without a prompt.
                 excel.DisplayAlerts = false;
 
-                var workBooks = excel.Workbooks;
-                var workBook = (Workbook)workBooks.Add();
+                var workBook = excel.Workbooks.Add();
                 var workSheet = (Worksheet)workBook.ActiveSheet;
 
                 workSheet.Cells[1, 1] = DateTime.Now.ToLongDateString();
